@@ -57,6 +57,8 @@ public class PlayerScript : MonoBehaviour {
 	TextMesh HUDtotalscore;
 	TextMesh HUDrealtotalscore;
 	
+	private float myTimeDelta;
+	
 	//fading
 	private bool fadingIn = false;
 	private bool fadingOut = false;
@@ -176,8 +178,32 @@ public class PlayerScript : MonoBehaviour {
 
 	void Update() {
 		
-		// Heading and HUD arrows freeze while fading or dead.
+		// Steering, heading and HUD arrows freeze while fading or dead.
 		if (!fadingIn && !fadingOut && dead == false) {
+			
+			// If a frame takes 0.05 s or longer, myTimeDelta keeps its previous value, so a long
+			// frame cannot cause a large jump. Before the first short frame it is 0.
+			if (Time.deltaTime < 0.05f) {
+				myTimeDelta = Time.deltaTime * 70;
+			} else {
+				print( Time.deltaTime );
+			}
+			
+			//DIRECTION / SPEED
+			currentSpeed -= (currentSpeed - targetSpeed)*(0.04f*myTimeDelta);
+			
+			if (Input.GetButton("Button")) {
+				moveVector += holdDirection * currentSpeed;
+			}
+			
+			else {
+				moveVector += releaseDirection * currentSpeed;
+			}
+			
+			// Framerate-independent drag: 0.67 per 0.02 s.
+			moveVector *= Mathf.Pow(0.67f,( Time.deltaTime)/(0.02f));
+			
+			transform.position += moveVector * Time.deltaTime * timewarp;
 			
 			//the model = always look where you're going
 			float angle = Mathf.Atan2(moveVector.x, moveVector.z);
