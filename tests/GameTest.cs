@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -55,7 +56,7 @@ public abstract class GameTest : IDisposable {
 		return ((TextMesh)Find(name).GetComponent("TextMesh")).text;
 	}
 
-	protected static object Field(object script, string name) {
-		return script.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(script);
+	protected static FieldInfo Private(object script, string name) {
+		return script.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
 	}
 }

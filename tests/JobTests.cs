@@ -179,9 +179,9 @@ public class JobTests : GameTest {
 		}
 
 		PlayerScript player = (PlayerScript)Find("Player").GetComponent("PlayerScript");
-		Assert.Equal(17f, Field(player, "targetSpeed"));
-		typeof(PlayerScript).GetField("holdDirection", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(player, new Vector3(1, 0, 0));
-		typeof(PlayerScript).GetField("releaseDirection", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(player, new Vector3(0, 0, 1));
+		Assert.Equal(17f, Private(player, "targetSpeed").GetValue(player));
+		Private(player, "holdDirection").SetValue(player, new Vector3(1, 0, 0));
+		Private(player, "releaseDirection").SetValue(player, new Vector3(0, 0, 1));
 		Run(50, true);
 		Vector3 held = Find("Player").transform.position;
 		Assert.True(held.x > 1 && held.z == 0);
@@ -193,7 +193,7 @@ public class JobTests : GameTest {
 		Assert.Equal(270, Find("PlayaModel").transform.eulerAngles.y, 1);
 		Assert.Equal(0, Find("ArrowHOLD").transform.localEulerAngles.x, 1);
 		Assert.Equal(-90, Find("ArrowRelease").transform.localEulerAngles.x, 1);
-		Assert.InRange((float)Field(player, "currentSpeed"), 16.9f, 17);
+		Assert.InRange((float)Private(player, "currentSpeed").GetValue(player), 16.9f, 17);
 	}
 
 	/// <summary>

@@ -37,7 +37,7 @@ namespace UnityEngine {
 		public static void Step() {
 			steps++;
 			List<MonoBehaviour> scripts = new List<MonoBehaviour>();
-			foreach (GameObject o in objects.ToArray()) {
+			foreach (GameObject o in objects) {
 				foreach (Component c in o.components) {
 					if (c is MonoBehaviour) {
 						scripts.Add((MonoBehaviour)c);
