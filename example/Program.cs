@@ -130,19 +130,20 @@ public static class Scenes {
 		string s = string.Format(CultureInfo.InvariantCulture, "{0}  fade {1:0.00}", Engine.sceneName, GUI.drawnColor.a);
 		foreach (GameObject o in Engine.Objects) {
 			Vector3 p = o.transform.position, k = o.transform.localScale;
+			Renderer r = o.renderer;
 			s += string.Format(CultureInfo.InvariantCulture, "\n  {0} ({1:0.00}, {2:0.00}, {3:0.00})", o.name, p.x, p.y, p.z);
 			TextMesh text = (TextMesh)o.GetComponent("TextMesh");
 			if (text != null) {
 				s += " \"" + text.text + "\"";
 			}
-			if (o.renderer != null && !o.renderer.enabled) {
+			if (r != null && !r.enabled) {
 				s += " hidden";
 			}
 			if (k.x != 1 || k.y != 1 || k.z != 1) {
 				s += string.Format(CultureInfo.InvariantCulture, " scale {0:0.##}", k.x);
 			}
-			if (o.renderer != null && o.renderer.material.mainTexture != null) {
-				s += " texture " + o.renderer.material.mainTexture.name;
+			if (r != null && r.material.mainTexture != null) {
+				s += " texture " + r.material.mainTexture.name;
 			}
 		}
 		return s;
