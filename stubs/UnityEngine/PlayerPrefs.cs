@@ -12,7 +12,7 @@ namespace UnityEngine {
 			public Dictionary<string, string> strings { get; set; } = new Dictionary<string, string>();
 		}
 
-		static string file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "UnityEngine-standin", "PlayerPrefs.json");
+		static string file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.DoNotVerify), "UnityEngine-standin", "PlayerPrefs.json");
 		static Store store;
 
 		/// <summary>
