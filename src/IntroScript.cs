@@ -80,9 +80,8 @@ public class IntroScript : MonoBehaviour {
 	// This runs on every physics step, whatever the fade state, and slows the idle clip to 65%
 	// speed.
 	animation["Idle"].speed = 0.65f;
-	// Past 95% of the clip this sets the fade-out every step. Because it comes after the input
-	// check, it also overwrites a menu target chosen by the button in that same step.
-	if (animation["Idle"].normalizedTime > 0.95f){
+	// Past 95% of the clip this sets the fade-out, unless the button has already chosen the menu.
+	if (animation["Idle"].normalizedTime > 0.95f && !fadingOut){
 		
 
 			

@@ -39,9 +39,6 @@ public class PlayerScript_update : MonoBehaviour {
 	private int deathTime = 0;
 	private float holdAngle;
 	private float releaseAngle;
-	/// <summary>
-	/// This count is never filled from MasterScript here, unlike PlayerScript.
-	/// </summary>
 	private int lives; //15 is the max. Should be the size of livesArray
 	private int score = 0;
 	private int totalScore = 0;
@@ -98,12 +95,11 @@ public class PlayerScript_update : MonoBehaviour {
 		livesArray.Add(life14);
 		livesArray.Add(life15);
 		
-		//hide them
-		((GameObject)livesArray[10]).renderer.enabled = false;
-		((GameObject)livesArray[11]).renderer.enabled = false;
-		((GameObject)livesArray[12]).renderer.enabled = false;
-		((GameObject)livesArray[13]).renderer.enabled = false;
-		((GameObject)livesArray[14]).renderer.enabled = false;
+		//hide / show appropriate life icons
+		lives = MasterScript.lives;
+		for (int i=0; i<livesArray.Count; i++) {
+			((GameObject)livesArray[i]).renderer.enabled = lives>i;
+		}
 		
 		// Maps the menu's gameSpeed index 0 to 4 to a cruise speed. Any other index leaves
 		// targetSpeed at 0.
